@@ -16,6 +16,7 @@ public static class Host {
         Screen.height = args.Length > 2 ? int.Parse(args[2]) : 800;
         var type = typeof(Menu).Assembly.GetType(args[0]) ?? throw new ArgumentException($"no script named {args[0]}");
         var script = Load(type);
+        var texts = type.GetFields(Members).Where(f => f.FieldType == typeof(GUIText)).ToArray();
         string line;
         while ((line = Console.ReadLine()) != null) {
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -43,7 +44,7 @@ public static class Host {
             Send(script, "Update");
             Send(script, "OnGUI");
             Console.WriteLine($"timeScale {Time.timeScale}");
-            foreach (var field in type.GetFields(Members).Where(f => f.FieldType == typeof(GUIText))) {
+            foreach (var field in texts) {
                 Console.WriteLine($"{field.Name}: {((GUIText)field.GetValue(script)).text}");
             }
         }
