@@ -15,10 +15,10 @@ public class Score : MonoBehaviour {
 
     public void OnCollisionEnter(Collision col) {
         // Matching is by exact object name, so a renamed coin is no longer collected.
-        if ((((UnityEngine.Object)col.collider).name == "Coin")) {
+        if (col.collider.name == "Coin") {
             UnityEngine.Object.Destroy(col.gameObject);
             // Each coin adds 10 points.
-            this.score = (this.score + 10);
+            this.score += 10;
             this.guiScore.text = "Score: " + score;
             print("collider with coin");
         }
