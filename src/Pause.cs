@@ -16,7 +16,7 @@ public class Pause : MonoBehaviour {
 
             // Only a touch that begins on this object's GUITexture pauses the game; moving or
             // ending touches are ignored.
-            if (((t.phase == TouchPhase.Began)) && guiTexture.HitTest(t.position)) {
+            if (t.phase == TouchPhase.Began && guiTexture.HitTest(t.position)) {
                 pause = true;
             }
         }
